@@ -269,13 +269,15 @@ namespace ICSharpCode.NCMCSParser
                 ret = CST_NCMCS_NG;
             }
             List<string> _defineList = new List<string>();
-            CSharpParser parser = new CSharpParser(_defineList.ToArray());
+            CompilerSettings settings = new CompilerSettings();
+            _defineList.ForEach(settings.ConditionalSymbols.Add);
+            CSharpParser parser = new CSharpParser(settings);
             
-            CompilationUnit cu = null;
+            SyntaxTree cu = null;
 
             try
             {
-                cu = parser.Parse(source_code.CreateReader(), structdata.parse_filepath, 0);
+                cu = parser.Parse(source_code.CreateReader(), structdata.parse_filepath);
             }
             catch (System.Exception ex)
             {

@@ -725,7 +725,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         /// <param name="unit"></param>
         /// <param name="data"></param>
         /// <returns></returns>
-        public override object VisitCompilationUnit(CompilationUnit unit, object data) {
+        public override object VisitSyntaxTree(SyntaxTree unit, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000049_01);
             // Logs entry and exit around the visit of the whole tree; everything else happens in
             // the member and statement visits.
@@ -940,9 +940,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 startline = constructorDeclaration.StartLocation.Line;
 
                 // 関数名取得
-                string tgtName = constructorDeclaration.IdentifierToken.Name;
+                string tgtName = constructorDeclaration.NameToken.Name;
                 // 識別子検査
-                tgtName = GetVerbatimName(tgtName, constructorDeclaration.IdentifierToken);
+                tgtName = GetVerbatimName(tgtName, constructorDeclaration.NameToken);
                 // 関数名スコープリストに追加
                 addScopeList(tgtName);
 
@@ -1017,7 +1017,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 if (pTd != null) {
                     tgtName = GetVerbatimName(pTd.Name, pTd.NameToken);
                 } else {
-                    tgtName = GetVerbatimName(destructorDeclaration.Name, destructorDeclaration.IdentifierToken);
+                    tgtName = GetVerbatimName(destructorDeclaration.Name, destructorDeclaration.NameToken);
                 }
                 // logic長くなるため直接修正
                 if (destructorDeclaration.TildeToken.Role == DestructorDeclaration.TildeRole) {
