@@ -69,10 +69,10 @@ namespace ParserTests
             var (rc, rows, _) = Run(Sample, "-t", @"src\Sample.cs");
             Assert.Equal(0, rc);
             Assert.Equal(new[] {
-                "\"src\",\"Sample.cs\",\"Sample.Sample( int )\",CS,4,4,0,0,1,1,1,0,0,-,-,-,-",
-                "\"src\",\"Sample.cs\",\"Sample.Check( int , int )\",CS,9,9,0,0,3,3,4,1,0,-,-,-,-",
-                "\"src\",\"Sample.cs\",\"Sample.Count.get\",CS,1,1,0,0,1,1,1,0,0,-,-,-,-",
-                "\"src\",\"Sample.cs\",\"Sample.~Sample( )\",CS,4,4,0,0,1,1,1,0,0,-,-,-,-",
+                "\"src\",\"Sample.cs\",\"Sample.Sample( int )\",CS,4,4,0,0,1,1,1,0,1,-,-,-,-",
+                "\"src\",\"Sample.cs\",\"Sample.Check( int , int )\",CS,9,9,0,0,3,3,4,1,2,-,-,-,-",
+                "\"src\",\"Sample.cs\",\"Sample.Count.get\",CS,1,1,0,0,1,1,1,0,1,-,-,-,-",
+                "\"src\",\"Sample.cs\",\"Sample.~Sample( )\",CS,4,4,0,0,1,1,1,0,1,-,-,-,-",
             }, rows);
         }
 
@@ -101,8 +101,8 @@ namespace ParserTests
         public void SkippedLinesCountAsElocOnlyWithSkipOld()
         {
             string code = "class K {\n void F() {\n#if NEVER\n  int a = 1;\n  int b = 2;\n#endif\n }\n}\n";
-            Assert.Equal("\"d\",\"K.cs\",\"K.F( )\",CS,6,4,0,0,1,1,1,0,0,-,-,-,-", Run(code, "-t", @"d\K.cs").rows[0]);
-            Assert.Equal("\"d\",\"K.cs\",\"K.F( )\",CS,6,6,0,0,1,1,1,0,0,-,-,-,-", Run(code, "-t", @"d\K.cs", "-s", "old").rows[0]);
+            Assert.Equal("\"d\",\"K.cs\",\"K.F( )\",CS,6,4,0,0,1,1,1,0,1,-,-,-,-", Run(code, "-t", @"d\K.cs").rows[0]);
+            Assert.Equal("\"d\",\"K.cs\",\"K.F( )\",CS,6,6,0,0,1,1,1,0,1,-,-,-,-", Run(code, "-t", @"d\K.cs", "-s", "old").rows[0]);
         }
 
         [Fact]

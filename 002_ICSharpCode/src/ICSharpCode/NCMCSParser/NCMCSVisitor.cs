@@ -369,7 +369,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                     // example, starting from level 0: the body brace reaches 1 and an if's brace
                     // reaches 2. A later sibling if's brace also reaches 2, so only the first
                     // inner brace's line records 2.
-                    case "LBrace":  // { 
+                    case "{":  // LBrace
                     // 「{」「cache() {」「if () {」等々１行に複数ある場合がある
                         // 現在のネストレベルを＋
                         fncdata.cntNestsLevel++;
@@ -383,7 +383,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
 
                     // A closing brace lowers the level without touching the maximum, so cntNests
                     // ends up as the deepest level reached anywhere in the function.
-                    case "RBrace":  // } 
+                    case "}":  // RBrace
                     // 「}」「acth() }」「ary.length }」等々１行に複数ある場合がある
                         // 現在のネストレベルをー
                         fncdata.cntNestsLevel--;
