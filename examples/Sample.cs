@@ -30,6 +30,8 @@ namespace Demo
             get { return count; }
         }
 
+        public int Twice(int x) => x * 2;
+
         ~Sample()
         {
             count = 0;

@@ -1,4 +1,5 @@
 using System;
+using Properties = ICSharpCode.NCMCSParser.Properties;
 using System.IO;
 using System.Collections.Generic;
 using System.Text;

@@ -3,6 +3,7 @@ namespace NCMCSParser
     using System.Collections.Generic;
     using System.Linq;
     using Microsoft.CodeAnalysis.CSharp;
+    using Properties = ICSharpCode.NCMCSParser.Properties;
 
     /// <summary>
     /// NCMC#(NC Measure Control for C#)のビジターパターンのクラスです

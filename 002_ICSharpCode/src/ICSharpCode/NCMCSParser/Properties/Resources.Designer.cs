@@ -1063,5 +1063,47 @@ namespace ICSharpCode.NCMCSParser.Properties {
                 return ResourceManager.GetString("MSG_LOG_ID_CS_00000127_01", resourceCulture);
             }
         }
+        
+        internal static string MSG_LOG_ID_CS_00000128_01 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000128_01", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000129_01 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000129_01", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000129_02 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000129_02", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000129_03 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000129_03", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000129_04 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000129_04", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000130_01 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000130_01", resourceCulture);
+            }
+        }
+        
+        internal static string MSG_LOG_ID_CS_00000131_01 {
+            get {
+                return ResourceManager.GetString("MSG_LOG_ID_CS_00000131_01", resourceCulture);
+            }
+        }
     }
 }
