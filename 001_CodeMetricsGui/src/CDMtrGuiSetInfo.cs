@@ -194,10 +194,10 @@ namespace CodeMetricsGui
                     iExecMode = int.Parse(prop.CDMtrPropReadValue(PROP_ATTR_EXEMODE, "0"));
                     switch (iExecMode)
                     {
-                        case (int)CDMtrGui.EXEC_MODE.EXEC_MODE_RAW:
-                        case (int)CDMtrGui.EXEC_MODE.EXEC_MODE_DIFF:
-                        case (int)CDMtrGui.EXEC_MODE.EXEC_MODE_PATCH:
-                        case (int)CDMtrGui.EXEC_MODE.EXEC_MODE_ALLPATCH:
+                        case (int)CDMtrGui.EXEC_MODE.ROW:
+                        case (int)CDMtrGui.EXEC_MODE.DIFF:
+                        case (int)CDMtrGui.EXEC_MODE.STRUCT:
+                        case (int)CDMtrGui.EXEC_MODE.CK:
                             break;
                         default:
                             iExecMode = 0;
@@ -299,8 +299,8 @@ namespace CodeMetricsGui
                     switch (iRestyleCheck)
                     {
                         case (int)CDMtrGui.RESTYLE_MODE.NONE:
-                        case (int)CDMtrGui.RESTYLE_MODE.FORMAT:
-                        case (int)CDMtrGui.RESTYLE_MODE.UNFORMAT:
+                        case (int)CDMtrGui.RESTYLE_MODE.STD:
+                        case (int)CDMtrGui.RESTYLE_MODE.BOTH:
                             break;
                         default:
                             iRestyleCheck = 0;
