@@ -1,8 +1,11 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CodeMetricsGui;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GuiTests
 {
@@ -11,9 +14,14 @@ namespace GuiTests
     /// </summary>
     internal static class FormDriver
     {
-        /// <summary>新しい STA スレッドでメイン画面を開き、起動時の処理(Activated)を済ませてから body を呼ぶ。</summary>
-        public static void WithMainWindow(Action<CDMtrGui> body)
+        /// <summary>前回の gui.ini を消してから(keepIni なら残して)、新しい STA スレッドでメイン画面を開き、
+        /// 起動時の処理(Activated)を済ませてから body を呼ぶ。</summary>
+        public static void WithMainWindow(Action<CDMtrGui> body, bool keepIni = false)
         {
+            if (!keepIni)
+            {
+                File.Delete(Path.Combine(Application.StartupPath, "gui.ini"));
+            }
             Exception failure = null;
             var thread = new Thread(() =>
             {
@@ -68,6 +76,40 @@ namespace GuiTests
             timer.Stop();
             timer.Dispose();
             return modal;
+        }
+
+        /// <summary>ncmeter.exe (stubs/bin) を PATH に、stubs/cmd を ComSpec に置き、作業フォルダを新しい一時フォルダにする。</summary>
+        public static string UseStubsInNewFolder()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "CodeMetrics.slnx")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            }
+            string stubs = Path.Combine(root, "stubs");
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("ComSpec", Path.Combine(stubs, "cmd"));
+            string folder = Path.Combine(Path.GetTempPath(), "guitest" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Environment.CurrentDirectory = folder;
+            return folder;
+        }
+
+        /// <summary>集計ボタンを押し、集計スレッドが終わるまでメッセージを回す。</summary>
+        public static void CountAndWait(CDMtrGui gui, Func<bool> whileRunning = null)
+        {
+            Field<Button>(gui, "CountStartButton").PerformClick();
+            var thread = Field<Thread>(Field<object>(gui, "guiCount"), "tThread");
+            while (thread != null && thread.IsAlive)
+            {
+                if (whileRunning != null && whileRunning())
+                {
+                    whileRunning = null;
+                }
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
         }
 
         public static T Field<T>(object owner, string name)
