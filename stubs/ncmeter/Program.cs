@@ -85,7 +85,8 @@ namespace Ncmeter
         /// <summary>パーサの -t: 入力フォルダ名(ファイルならその親フォルダ名)から見た相対パスを \ で区切ったもの。</summary>
         private static string TargetPath(string input, string file)
         {
-            string root = Path.GetDirectoryName(Path.GetFullPath(File.Exists(input) ? Path.GetDirectoryName(Path.GetFullPath(input)) : input).TrimEnd(Path.DirectorySeparatorChar));
+            string folder = Path.GetFullPath(File.Exists(input) ? Path.GetDirectoryName(Path.GetFullPath(input)) : input);
+            string root = Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar));
             return Path.GetFullPath(file).Substring(root.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '\\');
         }
 
