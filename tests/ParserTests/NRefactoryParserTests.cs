@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Text;
 using Xunit;
+
+// パーサは static な計測データを持つので、試験を並べて走らせない。
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace ParserTests
 {
@@ -39,13 +43,14 @@ namespace ParserTests
             "    }\n" +
             "}\n";
 
-        /// <summary>パーサの Main を呼び、終了コード・メトリクス行・エラーファイルを返す。</summary>
+        /// <summary>パーサの Main を呼び、終了コード・メトリクス行・エラーファイルを返す。ソースは -c の文字コードで書く。</summary>
         internal static (int rc, string[] rows, string errors) Run(Type parser, string code, params string[] options)
         {
             string dir = Path.Combine(Path.GetTempPath(), "ptest" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string source = Path.Combine(dir, "Sample.cs");
-            File.WriteAllText(source, code);
+            int charset = Array.IndexOf(options, "-c");
+            File.WriteAllText(source, code, charset < 0 ? new UTF8Encoding(false) : Encoding.GetEncoding(options[charset + 1]));
             string metric = Path.Combine(dir, "m.csv"), error = Path.Combine(dir, "e.txt");
             string[] args = new string[options.Length + 5];
             new[] { "-m", metric, "-e", error }.CopyTo(args, 0);
@@ -94,7 +99,17 @@ namespace ParserTests
         public void FuncOptNoneLeavesOutParameters()
         {
             var (_, rows, _) = Run(Sample, "-t", "Sample.cs", "-f", "none");
-            Assert.StartsWith("\"Sample.cs\",\"\",\"Sample.Sample\",CS,", rows[0]);
+            Assert.StartsWith("\"\",\"Sample.cs\",\"Sample.Sample\",CS,", rows[0]);
+        }
+
+        [Theory]
+        [InlineData(typeof(ICSharpCode.NCMCSParser.NCMCSParser))]
+        [InlineData(typeof(global::NCMCSParser.NCMCSParser))]
+        public void CharsetOptionReadsTheSourceInThatCharset(Type parser)
+        {
+            var (rc, rows, _) = Run(parser, "class L {\n  void Größe() {\n    int a = 1;\n  }\n}\n", "-t", @"d\L.cs", "-c", "iso-8859-1");
+            Assert.Equal(0, rc);
+            Assert.StartsWith("\"d\",\"L.cs\",\"L.Größe( )\",CS,", rows[0]);
         }
 
         [Fact]

@@ -39,6 +39,13 @@ namespace ParserTests
         }
 
         [Fact]
+        public void InterpolationHolesLeaveTheNestingAlone()
+        {
+            string code = "class I {\n  string F(int a) {\n    string s = $\"{a}\";\n    if (a > 0) {\n      if (a > 1) {\n        s = \"x\";\n      }\n    }\n    return s;\n  }\n}\n";
+            Assert.Equal("\"d\",\"I.cs\",\"I.F( int )\",CS,9,9,0,0,3,3,3,0,3,-,-,-,-", Run(code, "-t", @"d\I.cs").rows[0]);
+        }
+
+        [Fact]
         public void SwitchCasesAndLoopsCountIntoTheirColumns()
         {
             string code = "class W {\n  int F(int k) {\n    switch (k) {\n      case 1: return 1;\n      case 2: return 2;\n      default: return 0;\n    }\n  }\n" +

@@ -72,7 +72,7 @@ namespace NCMCSParser
             }
 
             int slen = 0;
-            slen = structdata.target_filepath.LastIndexOf('\\');
+            slen = structdata.target_filepath.LastIndexOfAny(new[] { '\\', '/' });
             if (slen != -1)
             {
                 structdata.DirPath = structdata.target_filepath.Substring(0, slen);
@@ -80,7 +80,7 @@ namespace NCMCSParser
             }
             else
             {
-                structdata.DirPath = structdata.target_filepath;
+                structdata.FileName = structdata.target_filepath;
             }
 
             structdata.LangType = CST_CSHARP_LANGTYPE;
@@ -303,7 +303,7 @@ namespace NCMCSParser
             // ソースファイルを末尾まで取得し、fsrcへ格納する
             try
             {
-                using (StreamReader sr = new StreamReader(structdata.parse_filepath))
+                using (StreamReader sr = new StreamReader(structdata.parse_filepath, Encoding.GetEncoding(structdata.charset_name ?? "UTF-8")))
                 {
                     // ファイル末尾まで取得する
                     fsrc = sr.ReadToEnd();

@@ -904,6 +904,10 @@ namespace NCMCSParser
                 {
                     snm = "set";
                 }
+                else if (Microsoft.CodeAnalysis.CSharp.CSharpExtensions.Kind(accessor.Keyword) == Microsoft.CodeAnalysis.CSharp.SyntaxKind.InitKeyword)
+                {
+                    snm = "init";
+                }
                 else if (Microsoft.CodeAnalysis.CSharp.CSharpExtensions.Kind(accessor.Keyword) == Microsoft.CodeAnalysis.CSharp.SyntaxKind.AddKeyword)
                 {
                     snm = "add";
@@ -1803,8 +1807,8 @@ namespace NCMCSParser
         /// <param name="token">C# SyntaxToken</param>
         public override void VisitToken(Microsoft.CodeAnalysis.SyntaxToken token)
         {
-            // 補間文字列内の開き括弧は計測対象外
-            if (token.RawKind == (int)Microsoft.CodeAnalysis.CSharp.SyntaxKind.OpenBraceToken && token.Parent.RawKind == (int)Microsoft.CodeAnalysis.CSharp.SyntaxKind.Interpolation)
+            // 補間文字列内の開き括弧・閉じ括弧は計測対象外
+            if ((token.RawKind == (int)Microsoft.CodeAnalysis.CSharp.SyntaxKind.OpenBraceToken || token.RawKind == (int)Microsoft.CodeAnalysis.CSharp.SyntaxKind.CloseBraceToken) && token.Parent.RawKind == (int)Microsoft.CodeAnalysis.CSharp.SyntaxKind.Interpolation)
             {
                 return;
             }

@@ -155,6 +155,7 @@ namespace NCMCSParser {
                 cntEloc = 0;           // cntEloc           実質コード行数(ルーチン毎)
                 cntCloc = 0;           // cntCloc           コメント行数(ルーチン毎)
                 cntBloc = 0;
+                cntSkip = 0;           // cntSkip           スキップコード行数(ルーチン毎)
                 cntCyclo = 0;          // cntCyclo          サイクロマティック複雑度(ルーチン毎)
                 cntCycloWC = 0;
                 cntBranchs = 0;        // cntBranchs        ブランチ数(ルーチン毎)
@@ -396,7 +397,7 @@ namespace NCMCSParser {
         /// <returns></returns>
         public NCMFuncData functionGetData() {
             NCMFuncData mdata = null;
-            if (curfuncline > 0) mdata = funclist[curfunckey];  // retuen
+            if (funclist.ContainsKey(curfunckey)) mdata = funclist[curfunckey];  // retuen
             return mdata;
         }
         #endregion

@@ -51,7 +51,7 @@ namespace ICSharpCode.NCMCSParser
             }
 
             // split relative path, and set structdata
-            int pathPos = structdata.target_filepath.LastIndexOf('\\');
+            int pathPos = structdata.target_filepath.LastIndexOfAny(new[] { '\\', '/' });
             if (pathPos != -1)
             {
                 structdata.DirPath = structdata.target_filepath.Substring(0, pathPos);
@@ -59,7 +59,7 @@ namespace ICSharpCode.NCMCSParser
             }
             else
             {
-                structdata.DirPath = structdata.target_filepath;
+                structdata.FileName = structdata.target_filepath;
             }
             structdata.LangType = CST_CSHARP_LANGTYPE;
 
@@ -257,7 +257,7 @@ namespace ICSharpCode.NCMCSParser
             ITextSource source_code = null;
             try
             {
-                string scode = File.ReadAllText(structdata.parse_filepath);
+                string scode = File.ReadAllText(structdata.parse_filepath, Encoding.GetEncoding(structdata.charset_name ?? "UTF-8"));
                 source_code = new StringTextSource(scode);
             }
             catch (System.Exception ex)

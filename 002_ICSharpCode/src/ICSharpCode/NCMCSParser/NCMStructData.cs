@@ -242,6 +242,7 @@ namespace ICSharpCode.NCMCSParser
 				cntEloc = 0;
 				cntCloc = 0;
 				cntBloc = 0;
+				cntSkip = 0;
 				cntCyclo = 0;
 				cntCycloWC = 0;
 				cntBranchs = 0;
