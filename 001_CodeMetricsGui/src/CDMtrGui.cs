@@ -271,6 +271,7 @@ namespace CodeMetricsGui
 					if (guiSetInfo.strOutPutFormat != "") {
 						sb.Append(" -F " + guiSetInfo.strOutPutFormat);
 					} else {
+						guiSetInfo.strOutPutFormat = "csv";
 						sb.Append(" -F csv");
 					}
 
@@ -584,6 +585,7 @@ namespace CodeMetricsGui
 					if (dlgSet.DialogResult == DialogResult.OK) {
 						this.guiSetInfo = guiSetInfoCp;
 					}
+					dlgSet.Dispose();
 				}
 			}
 		}

@@ -295,7 +295,7 @@ namespace CodeMetricsGui
                 //9:ファイル整形
                 try
                 {
-                    iRestyleCheck = int.Parse(prop.CDMtrPropReadValue(PROP_ATTR_RESTYLE, CDMtrGui.RESTYLE_MODE.NONE.ToString()));
+                    iRestyleCheck = int.Parse(prop.CDMtrPropReadValue(PROP_ATTR_RESTYLE, ((int)CDMtrGui.RESTYLE_MODE.NONE).ToString()));
                     switch (iRestyleCheck)
                     {
                         case (int)CDMtrGui.RESTYLE_MODE.NONE:
