@@ -71,8 +71,7 @@ namespace NCMCSParser
                 return CST_NCMCS_NG;
             }
 
-            int slen = 0;
-            slen = structdata.target_filepath.LastIndexOfAny(new[] { '\\', '/' });
+            int slen = structdata.target_filepath.LastIndexOfAny(new[] { '\\', '/' });
             if (slen != -1)
             {
                 structdata.DirPath = structdata.target_filepath.Substring(0, slen);

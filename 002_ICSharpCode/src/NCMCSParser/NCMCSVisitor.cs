@@ -18,7 +18,7 @@ namespace NCMCSParser
         /// <summary>
         /// 関数の開始時はtrue
         /// </summary>
-        private bool flgOutsideFunction;
+        private bool flgInsideFunction;
 
         /// <summary>
         /// 関数のブロックに入った時点でtrue
@@ -160,8 +160,7 @@ namespace NCMCSParser
         /// <param name="td">トークンデータ</param>
         private void CountToken(TokenData td)
         {
-            NCMStructData.NCMFuncData fncstructdata = null;
-            fncstructdata = NCMCSParser.structdata.functionGetData();
+            NCMStructData.NCMFuncData fncstructdata = NCMCSParser.structdata.functionGetData();
             if ((fncstructdata == null) || (fncstructdata.counterList == null))
             {
                 return; // 関数ごと計測はスキップ
@@ -307,8 +306,7 @@ namespace NCMCSParser
         /// <returns>行計測オブジェクト作成=true</returns>
         private bool preLineCounter()
         {
-            NCMStructData.NCMFuncData fncstructdata = null;
-            fncstructdata = NCMCSParser.structdata.functionGetData();
+            NCMStructData.NCMFuncData fncstructdata = NCMCSParser.structdata.functionGetData();
             if (fncstructdata != null)
             {
                 if (fncstructdata.counterList == null)
@@ -429,7 +427,7 @@ namespace NCMCSParser
         public override void VisitClassDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.ClassDeclarationSyntax classDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000051_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 var snm = classDeclaration.Identifier.ValueText;
                 snm = this.GetVerbatimName(snm, classDeclaration.Identifier);
@@ -439,7 +437,7 @@ namespace NCMCSParser
 
             base.VisitClassDeclaration(classDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
             }
@@ -455,7 +453,7 @@ namespace NCMCSParser
         public override void VisitStructDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.StructDeclarationSyntax structDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000051_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 var snm = structDeclaration.Identifier.ValueText;
                 snm = this.GetVerbatimName(snm, structDeclaration.Identifier);
@@ -465,7 +463,7 @@ namespace NCMCSParser
 
             base.VisitStructDeclaration(structDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
             }
@@ -481,7 +479,7 @@ namespace NCMCSParser
         public override void VisitInterfaceDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.InterfaceDeclarationSyntax interfaceDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000051_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 var snm = interfaceDeclaration.Identifier.ValueText;
                 snm = this.GetVerbatimName(snm, interfaceDeclaration.Identifier);
@@ -491,7 +489,7 @@ namespace NCMCSParser
 
             base.VisitInterfaceDeclaration(interfaceDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
             }
@@ -507,7 +505,7 @@ namespace NCMCSParser
         public override void VisitEventDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.EventDeclarationSyntax eventDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000053_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 var snm = eventDeclaration.Identifier.ValueText;
                 snm = this.GetVerbatimName(snm, eventDeclaration.Identifier);
@@ -524,7 +522,7 @@ namespace NCMCSParser
 
             base.VisitEventDeclaration(eventDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
                 commentLineList.Clear();
@@ -542,10 +540,9 @@ namespace NCMCSParser
         public override void VisitIndexerDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.IndexerDeclarationSyntax indexerDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000055_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
-                string snm = "this";
-                snm = indexerDeclaration.ThisKeyword.Text;
+                string snm = indexerDeclaration.ThisKeyword.Text;
                 snm = this.GetVerbatimName(snm, indexerDeclaration.ThisKeyword);
 
                 if (indexerDeclaration.ExplicitInterfaceSpecifier != null)
@@ -560,7 +557,7 @@ namespace NCMCSParser
 
             base.VisitIndexerDeclaration(indexerDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
                 commentLineList.Clear();
@@ -578,7 +575,7 @@ namespace NCMCSParser
         public override void VisitPropertyDeclaration(Microsoft.CodeAnalysis.CSharp.Syntax.PropertyDeclarationSyntax propertyDeclaration)
         {
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000057_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 var snm = propertyDeclaration.Identifier.ValueText;
                 snm = this.GetVerbatimName(snm, propertyDeclaration.Identifier);
@@ -593,7 +590,7 @@ namespace NCMCSParser
 
             base.VisitPropertyDeclaration(propertyDeclaration);
 
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 this.removeScopeList();
             }
@@ -656,9 +653,9 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000059_01);
 
             // 本文なしの場合、なにもしない
-            if (!this.flgOutsideFunction && constructorDeclaration.Body != null && !constructorDeclaration.Body.IsMissing)
+            if (!this.flgInsideFunction && constructorDeclaration.Body != null && !constructorDeclaration.Body.IsMissing)
             {
-                this.flgOutsideFunction = true;
+                this.flgInsideFunction = true;
                 flgouter = true;
                 this.flgFunctionBlock = false;
                 linenum = constructorDeclaration.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -684,7 +681,7 @@ namespace NCMCSParser
                 parentFunctionStructData.BodyEndToken = (constructorDeclaration.Body == null) ? constructorDeclaration.GetLocation().GetLineSpan().EndLinePosition : constructorDeclaration.Body.GetLocation().GetLineSpan().EndLinePosition;
 
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000061_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000061_02 + parentFunctionStructData.nameFunc);
                 NCMCSParser.structdata.dbugbufPrintLn(
@@ -726,9 +723,9 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000064_01);
 
             // 本文なしの場合はカウントなし
-            if (!this.flgOutsideFunction && destructorDeclaration.Body != null && !destructorDeclaration.Body.IsMissing)
+            if (!this.flgInsideFunction && destructorDeclaration.Body != null && !destructorDeclaration.Body.IsMissing)
             {
-                this.flgOutsideFunction = true;
+                this.flgInsideFunction = true;
                 flgouter = true;
                 this.flgFunctionBlock = false;
                 linenum = destructorDeclaration.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -736,15 +733,13 @@ namespace NCMCSParser
                 string className = string.Empty;
                 if (parentclass != null)
                 {
-                    var identifier2 = parentclass.Identifier;
-                    className = identifier2.ValueText;
+                    className = parentclass.Identifier.ValueText;
 
                     className = this.GetVerbatimName(className, parentclass.Identifier);
                 }
                 else
                 {
-                    var identifier3 = destructorDeclaration.Identifier;
-                    className = identifier3.ValueText;
+                    className = destructorDeclaration.Identifier.ValueText;
                     className = this.GetVerbatimName(className, destructorDeclaration.Identifier);
                 }
 
@@ -771,7 +766,7 @@ namespace NCMCSParser
                 parentFunctionStructData.BodyStartToken = (destructorDeclaration.Body == null) ? destructorDeclaration.GetLocation().GetLineSpan().StartLinePosition : destructorDeclaration.Body.GetLocation().GetLineSpan().StartLinePosition;
                 parentFunctionStructData.BodyEndToken = (destructorDeclaration.Body == null) ? destructorDeclaration.GetLocation().GetLineSpan().EndLinePosition : destructorDeclaration.Body.GetLocation().GetLineSpan().EndLinePosition;
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000066_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000066_02 + parentFunctionStructData.nameFunc);
 
@@ -813,12 +808,12 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000069_01);
 
             // スコープ内ならカウントなし
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 // 本文なしの場合はカウントなし
                 if ((methodDeclaration.Body != null && !methodDeclaration.Body.IsMissing) || methodDeclaration.ExpressionBody != null)
                 {
-                    this.flgOutsideFunction = true;
+                    this.flgInsideFunction = true;
                     flgouter = true;
                     this.flgFunctionBlock = false;
                     linenum = methodDeclaration.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -849,7 +844,7 @@ namespace NCMCSParser
                 parentFunctionStructData.BodyStartToken = methodDeclaration.GetLocation().GetLineSpan().StartLinePosition;
                 parentFunctionStructData.BodyEndToken = methodDeclaration.GetLocation().GetLineSpan().EndLinePosition;
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000071_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000071_02 + parentFunctionStructData.nameFunc);
 
@@ -888,9 +883,9 @@ namespace NCMCSParser
 
             NCMStructData.NCMFuncData parentFunctionStructData = null;
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000074_01);
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
-                this.flgOutsideFunction = true;
+                this.flgInsideFunction = true;
                 flgouter = true;
                 this.flgFunctionBlock = false;
                 linenum = accessor.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -950,7 +945,7 @@ namespace NCMCSParser
                 }
 
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000076_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000076_02 + parentFunctionStructData.nameFunc);
 
@@ -992,12 +987,12 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000079_01);
 
             // スコープ内ならカウントなし
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 // 本文なしの場合はカウントなし
                 if (conversionOperatorDeclaration.Body != null && conversionOperatorDeclaration.Body.Statements != null || conversionOperatorDeclaration.ExpressionBody != null)
                 {
-                    this.flgOutsideFunction = true;
+                    this.flgInsideFunction = true;
                     flgouter = true;
                     this.flgFunctionBlock = false;
                     linenum = conversionOperatorDeclaration.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -1022,7 +1017,7 @@ namespace NCMCSParser
                 parentFunctionStructData.BodyStartToken = (conversionOperatorDeclaration.Body == null) ? conversionOperatorDeclaration.GetLocation().GetLineSpan().StartLinePosition : conversionOperatorDeclaration.Body.GetLocation().GetLineSpan().StartLinePosition;
                 parentFunctionStructData.BodyEndToken = (conversionOperatorDeclaration.Body == null) ? conversionOperatorDeclaration.GetLocation().GetLineSpan().EndLinePosition : conversionOperatorDeclaration.Body.GetLocation().GetLineSpan().EndLinePosition;
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000081_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000081_02 + parentFunctionStructData.nameFunc);
 
@@ -1063,12 +1058,12 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000079_01);
 
             // スコープ内ならカウントなし
-            if (!this.flgOutsideFunction)
+            if (!this.flgInsideFunction)
             {
                 // 本文なしの場合はカウントなし
                 if (operatorDeclaration.Body != null && operatorDeclaration.Body.Statements != null || operatorDeclaration.ExpressionBody != null)
                 {
-                    this.flgOutsideFunction = true;
+                    this.flgInsideFunction = true;
                     flgouter = true;
                     this.flgFunctionBlock = false;
                     linenum = operatorDeclaration.GetLocation().GetLineSpan().StartLinePosition.Line;
@@ -1093,7 +1088,7 @@ namespace NCMCSParser
                 parentFunctionStructData.BodyStartToken = (operatorDeclaration.Body == null) ? operatorDeclaration.GetLocation().GetLineSpan().StartLinePosition : operatorDeclaration.Body.GetLocation().GetLineSpan().StartLinePosition;
                 parentFunctionStructData.BodyEndToken = (operatorDeclaration.Body == null) ? operatorDeclaration.GetLocation().GetLineSpan().EndLinePosition : operatorDeclaration.Body.GetLocation().GetLineSpan().EndLinePosition;
                 this.removeScopeList();
-                this.flgOutsideFunction = false;
+                this.flgInsideFunction = false;
                 this.mainLineCounter(parentFunctionStructData);
                 NCMCSParser.structdata.dbugbufPrint(2, Properties.Resources.MSG_LOG_ID_CS_00000081_01 + linenum.ToString() + Properties.Resources.MSG_LOG_ID_CS_00000081_02 + parentFunctionStructData.nameFunc);
 
@@ -1131,7 +1126,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000084_01);
 
             // 関数が確定したとき、関数本体のブロックのみカウント
-            if (this.flgOutsideFunction)
+            if (this.flgInsideFunction)
             {
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
                 if (parentFunctionStructData != null)
@@ -1174,7 +1169,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000088_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1218,7 +1213,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000092_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1272,7 +1267,7 @@ namespace NCMCSParser
             NCMStructData.NCMFuncData parentFunctionStructData = null;
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
                 if (parentFunctionStructData != null)
@@ -1320,7 +1315,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000100_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1387,7 +1382,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000104_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1440,7 +1435,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000108_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1493,7 +1488,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000112_01);
 
             // 関数が確定したときかつ、条件判定処理中でない場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1562,7 +1557,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000116_01);
 
             // 関数が確定したときの処理
-            if (this.flgOutsideFunction)
+            if (this.flgInsideFunction)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1634,7 +1629,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000120_01);
 
             // 関数が確定したときの処理
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1678,7 +1673,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000120_01);
 
             // 関数が確定したときで、条件式処理以外の場合
-            if (this.flgOutsideFunction && !this.flgBranchCondition)
+            if (this.flgInsideFunction && !this.flgBranchCondition)
             {
                 NCMStructData.NCMFuncData parentFunctionStructData = null;
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
@@ -1724,7 +1719,7 @@ namespace NCMCSParser
             base.VisitLiteralExpression(nullReferenceExpression);
 
             // 関数が確定したとき
-            if (this.flgOutsideFunction)
+            if (this.flgInsideFunction)
             {
                 var data = new TokenData(
                 string.Empty,
@@ -1750,7 +1745,7 @@ namespace NCMCSParser
             NCMCSParser.structdata.dbugbufPrintLn(3, Properties.Resources.MSG_LOG_ID_CS_00000128_01);
 
             // 関数が確定したとき
-            if (this.flgOutsideFunction)
+            if (this.flgInsideFunction)
             {
                 parentFunctionStructData = NCMCSParser.structdata.functionGetData();
                 if (parentFunctionStructData != null)

@@ -30,7 +30,7 @@ namespace ICSharpCode.NCMCSParser
         [STAThread]
         private static int Main(string[] args)
         {
-            int ret = 0x00;
+            int ret = CST_NCMCS_OK;
             List<string> errors = null;
 
             try
@@ -63,10 +63,8 @@ namespace ICSharpCode.NCMCSParser
             }
             structdata.LangType = CST_CSHARP_LANGTYPE;
 
-            int ParseRet = 0x00;
-            
-            ParseRet = ParseFile(ref errors, ref structdata);
-            if (0 != errors.Count || 0x00 != ParseRet)
+            int ParseRet = ParseFile(ref errors, ref structdata);
+            if (0 != errors.Count || CST_NCMCS_OK != ParseRet)
             {
                 outputErrorFile(ref structdata);
                 return CST_NCMCS_NG;
@@ -242,7 +240,7 @@ namespace ICSharpCode.NCMCSParser
 
         private static int ParseFile(ref List<string> errors, ref NCMStructData structdata)
         {
-            int ret = 0x00;
+            int ret = CST_NCMCS_OK;
             if (null == structdata)
             {
                 return CST_NCMCS_NG;

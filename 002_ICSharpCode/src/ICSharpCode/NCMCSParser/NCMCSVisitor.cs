@@ -30,13 +30,13 @@ namespace ICSharpCode.NCMCSParser {
         /// </summary>
         List<string> scopenames = new List<string>();          // スコープ階層名リスト
         /// <summary>
-        /// Despite its name, this flag is true while a function-like member is being measured. It
+        /// True while a function-like member is being measured. It
         /// is set by the first constructor, destructor, method, operator or accessor that opens a
         /// measurement, and cleared when that member finishes. While it is true, nested
         /// declarations open no new measurement, and type, event, indexer and property visits leave
         /// the scope list alone.
         /// </summary>
-        bool flgOutsideFunction = false;                        // メソッド、コンストラクタ、デストラクタ、プロパティ(アクセサ)の外部
+        bool flgInsideFunction = false;                         // メソッド、コンストラクタ、デストラクタ、プロパティ(アクセサ)の内部
         /// <summary>
         /// Ensures that only the first BlockStatement of a measured function adds the base 1 to the
         /// cyclomatic counts. Each function visit resets it to false, and that first block sets it
@@ -746,15 +746,15 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             string tgtName;
             // Type names are pushed only outside a measured member, and never for enums. The same
             // test after the child visit pops exactly what was pushed, because any member visit
-            // restores flgOutsideFunction before it returns.
-            if ((!flgOutsideFunction) && (typeDeclaration.ClassType != ClassType.Enum)) {
+            // restores flgInsideFunction before it returns.
+            if ((!flgInsideFunction) && (typeDeclaration.ClassType != ClassType.Enum)) {
                 tgtName = typeDeclaration.Name;
                 // 識別子検査
                 tgtName = GetVerbatimName(tgtName, typeDeclaration.NameToken);
                 addScopeList(tgtName);
             }
             object value = base.VisitChildren(typeDeclaration, data);
-            if ((!flgOutsideFunction) && (typeDeclaration.ClassType != ClassType.Enum)) {
+            if ((!flgInsideFunction) && (typeDeclaration.ClassType != ClassType.Enum)) {
                 removeScopeList();
             }
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000052_01);
@@ -772,7 +772,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             string tgtName = string.Empty;
             // A custom event contributes its name to the scope list and starts a fresh
             // comment-line list, which its add and remove accessors read when they finish.
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 // イベント名
                 // 関数名設定
                 tgtName = eventDeclaration.Name;
@@ -791,7 +791,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 commentLineList = new List<int>();
             }
             object value = base.VisitChildren(eventDeclaration, data);
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 removeScopeList();
 
                 // コメント行リストの削除
@@ -812,7 +812,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitIndexerDeclaration(IndexerDeclaration indexerDeclaration, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000055_01);
             string tgtName = string.Empty;
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 // インデクサー名
                 tgtName = "this";
                 if (indexerDeclaration.Name.Length > 0) {
@@ -833,7 +833,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 commentLineList = new List<int>();
             }
             object value = base.VisitChildren(indexerDeclaration, data);
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 removeScopeList();
 
                 // コメント行リストの削除
@@ -856,7 +856,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             string tgtName = string.Empty;
             // A property pushes its name; its accessors, visited as children, then add get or set
             // and do the measuring themselves.
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 // 関数名設定
                 tgtName = propertyDeclaration.Name;
                 // 識別子検査
@@ -871,7 +871,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 addScopeList(tgtName);
             }
             object value = base.VisitChildren(propertyDeclaration, data);
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 removeScopeList();
             }
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000058_01);
@@ -927,9 +927,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000059_01);
 
             // 外部→ 内部に移るか確認。
-            if ((!flgOutsideFunction) && (!constructorDeclaration.Body.IsNull)) {
+            if ((!flgInsideFunction) && (!constructorDeclaration.Body.IsNull)) {
                 // Local Data初期化
-                flgOutsideFunction = true;
+                flgInsideFunction = true;
                 // openfunc records that this call opened the measurement, so only this call closes
                 // it. A declaration reached while a measurement is already running is visited
                 // without starting its own.
@@ -979,7 +979,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 removeScopeList();
 
                 // Local Dataクリア
-                flgOutsideFunction = false;
+                flgInsideFunction = false;
                 // ステップ数算出
                 mainLineCounter(ncmFuncData, data);
                 ((NCMStructData)data).dbugbufPrint(LogLevel.LL2, Resources.MSG_LOG_ID_CS_00000061_01 + startline.ToString() + Resources.MSG_LOG_ID_CS_00000061_02 + ncmFuncData.nameFunc);
@@ -1003,9 +1003,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000064_01);
 
             // 外部 →　内部に移るか確認。
-            if ((!flgOutsideFunction) && (!destructorDeclaration.Body.IsNull)) {
+            if ((!flgInsideFunction) && (!destructorDeclaration.Body.IsNull)) {
                 // Local Data初期化
-                flgOutsideFunction = true;
+                flgInsideFunction = true;
                 openfunc = true;
                 flgFunctionBlock = false;
                 // startline is used only in the log messages that open and close the measurement.
@@ -1054,7 +1054,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 removeScopeList();
 
                 // Local Dataクリア
-                flgOutsideFunction = false;
+                flgInsideFunction = false;
 
                 // ステップ数算出
                 mainLineCounter(ncmFuncData, data);
@@ -1080,9 +1080,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000069_01);
 
             // 外部 →　内部に移るか確認。
-            if ((!flgOutsideFunction) && (!methodDeclaration.Body.IsNull)) {
+            if ((!flgInsideFunction) && (!methodDeclaration.Body.IsNull)) {
                 // Local Data初期化
-                flgOutsideFunction = true;
+                flgInsideFunction = true;
                 // Same entry steps as the constructor visit. A method without a body, such as an
                 // abstract or interface method, is visited but not measured.
                 openfunc = true;
@@ -1127,14 +1127,14 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             object value = base.VisitChildren(methodDeclaration, data);
 
             // Body bounds are read only after the visit; the measurement must close here, because
-            // flgOutsideFunction stays set until this block runs.
+            // flgInsideFunction stays set until this block runs.
             if (openfunc) {
                 ncmFuncData.BodyStartToken = methodDeclaration.Body.StartLocation;
                 ncmFuncData.BodyEndToken = methodDeclaration.Body.EndLocation;
                 removeScopeList();
 
                 // Local Dataクリア
-                flgOutsideFunction = false;
+                flgInsideFunction = false;
 
                 // ステップ数算出
                 mainLineCounter(ncmFuncData, data);
@@ -1160,9 +1160,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000074_01);
 
             // 外部 →　内部に移るか確認。
-            if (!flgOutsideFunction) {
+            if (!flgInsideFunction) {
                 // Local Data初期化
-                flgOutsideFunction = true;
+                flgInsideFunction = true;
                 // Unlike the other member visits, this one does not check for a body. An accessor
                 // without one, such as get;, is still measured, with bounds falling back to the
                 // accessor itself below.
@@ -1232,7 +1232,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 removeScopeList();
 
                 // Local Dataクリア
-                flgOutsideFunction = false;
+                flgInsideFunction = false;
 
                 // ステップ数算出
                 mainLineCounter(ncmFuncData, data);
@@ -1258,9 +1258,9 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000079_01);
 
             // 外部 →　内部に移るか確認。
-            if ((!flgOutsideFunction) && (!operatorDeclaration.Body.IsNull)) {
+            if ((!flgInsideFunction) && (!operatorDeclaration.Body.IsNull)) {
                 // Local Data初期化
-                flgOutsideFunction = true;
+                flgInsideFunction = true;
                 openfunc = true;
                 flgFunctionBlock = false;
                 startline = operatorDeclaration.StartLocation.Line;
@@ -1308,7 +1308,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
                 removeScopeList();
 
                 // Local Dataクリア
-                flgOutsideFunction = false;
+                flgInsideFunction = false;
 
                 // ステップ数算出
                 mainLineCounter(ncmFuncData, data);
@@ -1333,7 +1333,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000084_01);
 
             // カウントデータ取得。取得できるまで、関数ならカウントしていく必要あり。
-            if (flgOutsideFunction) {
+            if (flgInsideFunction) {
                 // Blocks count only while a member is being measured; outside one, only the
                 // logging differs.
                 fncdata = ((NCMStructData)data).functionGetData();
@@ -1371,7 +1371,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitForeachStatement(ForeachStatement foreachStatement, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000088_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 // A foreach is counted in cntLoopsFor together with for loops, and adds 1 each to
                 // cyclo, cycloWC and branches. It has no condition, so there is no && pass.
                 NCMStructData.NCMFuncData fncdata = null;
@@ -1410,7 +1410,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitForStatement(ForStatement forStatement, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000092_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 NCMStructData.NCMFuncData fncdata = null;
                 fncdata = ((NCMStructData)data).functionGetData();
                 if (fncdata != null) {
@@ -1459,7 +1459,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             NCMStructData.NCMFuncData fncdata = null;
             // A switch adds 1 to cyclo only; cycloWC and branches grow through its case labels. A
             // switch with three cases and a default gives cyclo +1, cycloWC +3 and branches +3.
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 fncdata = ((NCMStructData)data).functionGetData();
                 if (fncdata != null) {
                     // swich基数カウント
@@ -1502,7 +1502,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             NCMStructData.NCMFuncData fncdata = null;
 
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 fncdata = ((NCMStructData)data).functionGetData();
                 // A case label with a value adds to cntSelectionCase, cycloWC and branches, and
                 // its value gets the && pass. A default label, whose Expression is the null node,
@@ -1556,7 +1556,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitDoWhileStatement(DoWhileStatement doWhileStatement, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000104_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
                 NCMStructData.NCMFuncData fncdata = null;
                 // do-while and while share cntLoopsDoWhile, and each adds 1 to cyclo, cycloWC and
@@ -1603,7 +1603,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitWhileStatement(WhileStatement whileStatement, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000108_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 NCMStructData.NCMFuncData fncdata = null;
                 fncdata = ((NCMStructData)data).functionGetData();
                 // A while loop is counted exactly like a do-while, including the condition pass
@@ -1647,7 +1647,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitIfElseStatement(IfElseStatement ifElseStatement, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000112_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 NCMStructData.NCMFuncData fncdata = null;
                 fncdata = ((NCMStructData)data).functionGetData();
                 // Each if adds 1 to cyclo, cycloWC and branches. An else-if is an IfElseStatement
@@ -1692,7 +1692,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitBinaryOperatorExpression(BinaryOperatorExpression binaryOperatorExpression, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000116_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && flgBranchCondition) {
+            if (flgInsideFunction && flgBranchCondition) {
                 // Counts only during a condition pass. For if (a && b || c), two operators are
                 // counted: cntLogicalAnd +2 and branches +2, in addition to the if's own +1. Cyclo
                 // is unchanged.
@@ -1736,7 +1736,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         public override object VisitConditionalExpression(ConditionalExpression conditionalExpression, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000120_01);
             // カウントデータ取得。取得できないなら過去のカウントなし、または新規によりカウントが確定ということ。
-            if (flgOutsideFunction && !flgBranchCondition) {
+            if (flgInsideFunction && !flgBranchCondition) {
                 // A ternary adds to cntInlinedIf and cntCndOps, but not to cyclo or branches.
                 // Inside a condition pass it is skipped; it is counted on the ordinary visit
                 // instead.
@@ -1771,7 +1771,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
         /// <returns></returns>
         public override object VisitArrayCreateExpression(ArrayCreateExpression arrayCreateExpression, object data) {
             ((NCMStructData)data).dbugbufPrintLn(LogLevel.LL3, Resources.MSG_LOG_ID_CS_00000124_01);
-            if (flgOutsideFunction) {
+            if (flgInsideFunction) {
                 ((NCMStructData)data).functionGetData();
             }
             object value = base.VisitChildren(arrayCreateExpression, data);
@@ -1791,7 +1791,7 @@ using ( System.IO.StreamReader sr = new System.IO.StreamReader(filepath) ) {
             object value = base.VisitChildren(nullReferenceExpression, data);
 
             //ELOCカウント
-            if (flgOutsideFunction) {
+            if (flgInsideFunction) {
                 // The children are visited first. Then, only inside a measured member, the null
                 // literal's span goes through CountToken so its lines count as executable.
                 TokenData td = new TokenData(string.Empty, nullReferenceExpression.NodeType.ToString(), nullReferenceExpression.Role.ToString(),nullReferenceExpression.StartLocation, nullReferenceExpression.EndLocation);

@@ -54,14 +54,14 @@ namespace ICSharpCode.NCMCSParser
 		#region 各関数別計数(dicFunc_CountData)
 		public int    functionCount() { return funclist.Count; }
 		public NCMFuncData	functionNewData(NRefactory.TextLocation tkn) {
-			var index = new NCMFuncData();
+			var mdata = new NCMFuncData();
 			curfuncline = tkn.Line;
 			curfunccol = tkn.Column;
 			curfunckey = (ulong)curfuncline * 10000 + (ulong)curfunccol;
 			while (funclist.ContainsKey(curfunckey))
 				curfunckey ++;
-			funclist.Add(curfunckey, index);
-			return index;
+			funclist.Add(curfunckey, mdata);
+			return mdata;
 		}
 		public int curfuncline = 0;
 		public int curfunccol = 0;
