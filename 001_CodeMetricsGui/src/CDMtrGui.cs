@@ -854,7 +854,7 @@ namespace CodeMetricsGui
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void ToolStripMenuItem_Click(object sender, EventArgs e) {
+		private void VersionToolStripMenuItem_Click(object sender, EventArgs e) {
 			using (CDMtrGuiDispVer dlg = new CDMtrGuiDispVer()) {
 				dlg.ShowDialog();
 			}
@@ -1130,7 +1130,7 @@ namespace CodeMetricsGui
 			// 
 			this.MenuHelpVersion.Name = "MenuHelpVersion";
 			resources.ApplyResources(this.MenuHelpVersion, "MenuHelpVersion");
-			this.MenuHelpVersion.Click += new System.EventHandler(this.ToolStripMenuItem_Click);
+			this.MenuHelpVersion.Click += new System.EventHandler(this.VersionToolStripMenuItem_Click);
 			// 
 			// LogTextBox
 			// 

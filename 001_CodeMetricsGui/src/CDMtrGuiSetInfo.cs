@@ -93,9 +93,9 @@ namespace CodeMetricsGui
 
             if (strStartupPath != "")
             {
-                strToolPath = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, @"..\etc\ncmeter");
-                strFormatToolPath = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, @"..\etc\FormatTool");
-                strFormatToolPath = CDMtrGuiPath.CDMtrPathCombine(strFormatToolPath, "FormatTool.xls");
+                strToolPath = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, CDMtrGui.ENVIRONMENT_PATH);
+                strFormatToolPath = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, CDMtrGui.FORMATTOOL_PATH);
+                strFormatToolPath = CDMtrGuiPath.CDMtrPathCombine(strFormatToolPath, CDMtrGui.FILENAME_FORMATTOOL);
             }
             else
             {
@@ -104,19 +104,19 @@ namespace CodeMetricsGui
             }
 
             //062:プロパティ「ファイル制御」で使用
-            setInfo.iExecMode = 0;
+            setInfo.iExecMode = (int)CDMtrGui.EXEC_MODE.ROW;
             setInfo.iRowInputFileNum = 0;
             setInfo.strRowInputFileArray = null;
             setInfo.strDiffOldInputFile = "";
             setInfo.strDiffNewInputFile = "";
-            setInfo.strPropFile = CDMtrGuiPath.CDMtrPathCombine(strToolPath, "ncmeter.properties");
-            setInfo.strOutFile = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, "ncmeter.csv");
+            setInfo.strPropFile = CDMtrGuiPath.CDMtrPathCombine(strToolPath, CDMtrGui.FILENAME_PROP);
+            setInfo.strOutFile = CDMtrGuiPath.CDMtrPathCombine(strStartupPath, CDMtrGui.FILENAME_OUTPUT);
             //062:プロパティ「ファイル制御」で使用
             setInfo.strOutFolderPath = strStartupPath;
-            setInfo.strOutFileName = "ncmeter";
+            setInfo.strOutFileName = CDMtrGui.FILENAME_OUTPUT_DEFAULT;
             setInfo.bAddSuffixCheck = false;
             //062:プロパティ「ファイル制御」で使用
-            setInfo.iRestyleCheck = 0;
+            setInfo.iRestyleCheck = (int)CDMtrGui.RESTYLE_MODE.NONE;
             setInfo.bDetailCheck = true;
             setInfo.bDebugCheck = false;
             setInfo.iDefNum = 0;
@@ -191,7 +191,7 @@ namespace CodeMetricsGui
                 //6:動作モード
                 try
                 {
-                    iExecMode = int.Parse(prop.CDMtrPropReadValue(PROP_ATTR_EXEMODE, "0"));
+                    iExecMode = int.Parse(prop.CDMtrPropReadValue(PROP_ATTR_EXEMODE, ((int)CDMtrGui.EXEC_MODE.ROW).ToString()));
                     switch (iExecMode)
                     {
                         case (int)CDMtrGui.EXEC_MODE.ROW:
@@ -200,13 +200,13 @@ namespace CodeMetricsGui
                         case (int)CDMtrGui.EXEC_MODE.CK:
                             break;
                         default:
-                            iExecMode = 0;
+                            iExecMode = (int)CDMtrGui.EXEC_MODE.ROW;
                             break;
                     }
                 }
                 catch (Exception e)
                 {
-                    iExecMode = 0;
+                    iExecMode = (int)CDMtrGui.EXEC_MODE.ROW;
                     CDMtrGuiDebug.write(e.ToString());
                 }
 
@@ -272,7 +272,7 @@ namespace CodeMetricsGui
                         }
                         catch (Exception e)
                         {
-                            strOutFileName = "ncmeter";
+                            strOutFileName = CDMtrGui.FILENAME_OUTPUT_DEFAULT;
                             CDMtrGuiDebug.write(e.ToString());
                         }
                     }
@@ -303,13 +303,13 @@ namespace CodeMetricsGui
                         case (int)CDMtrGui.RESTYLE_MODE.BOTH:
                             break;
                         default:
-                            iRestyleCheck = 0;
+                            iRestyleCheck = (int)CDMtrGui.RESTYLE_MODE.NONE;
                             break;
                     }
                 }
                 catch (Exception e)
                 {
-                    iRestyleCheck = 0;
+                    iRestyleCheck = (int)CDMtrGui.RESTYLE_MODE.NONE;
                     CDMtrGuiDebug.write(e.ToString());
                 }
 
@@ -551,7 +551,7 @@ namespace CodeMetricsGui
                     prop.CDMtrPropValue(PROP_ATTR_FORMATTOOL, strFormatTool);
 
                     //062:プロパティ「出力フォーマット」で使用
-                    prop.CDMtrPropValue(PROP_ATTR_OUTFORMAT, strOutPutFormat.ToString());
+                    prop.CDMtrPropValue(PROP_ATTR_OUTFORMAT, strOutPutFormat);
                 }
                 catch (Exception e)
                 {

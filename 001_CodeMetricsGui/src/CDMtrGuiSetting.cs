@@ -398,7 +398,7 @@ namespace CodeMetricsGui
 
             string directoryPath = CDMtrGuiPath.CDMtrPathGetSelectDialog(this.PropTextBox.Text);
 
-            selectFile = CDMtrGuiDialog.CDMtrDialogOpenFile(directoryPath, "ncmeter.properties");
+            selectFile = CDMtrGuiDialog.CDMtrDialogOpenFile(directoryPath, CDMtrGui.FILENAME_PROP);
             if (selectFile != null)
             {
                 this.PropTextBox.Text = selectFile;
@@ -442,7 +442,7 @@ namespace CodeMetricsGui
 
             string directoryPath = CDMtrGuiPath.CDMtrPathGetSelectDialog(this.FormatTextBox.Text);
 
-            selectFile = CDMtrGuiDialog.CDMtrDialogOpenFile(directoryPath,"FormatTool.xls");
+            selectFile = CDMtrGuiDialog.CDMtrDialogOpenFile(directoryPath, CDMtrGui.FILENAME_FORMATTOOL);
             if (selectFile != null)
             {
                 this.FormatTextBox.Text = selectFile;
